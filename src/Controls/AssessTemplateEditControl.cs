@@ -1,6 +1,5 @@
 using PMUtils.Models;
 using PMUtils.Serialization;
-using PMUtils.Templates;
 using PMUtils.Templates.AssessTemplates;
 using PMUtils.UI.Interfaces;
 using System;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PMUtils.Xml.ObjectSerialization;
-using PMUtils.Xml;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using PMUtils.AssessItems.AssessItems;

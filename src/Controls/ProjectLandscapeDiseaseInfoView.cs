@@ -1,0 +1,21 @@
+using DevExpress.XtraEditors;
+using PMUtils.Models;
+
+namespace PMUtils.UI.Controls
+{
+    public partial class ProjectLandscapeDiseaseInfoView : XtraUserControl
+    {
+        public ProjectLandscapeDiseaseInfoView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 显示工程，null 清空
+        /// </summary>
+        public bool AttachProject(Project project)
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using BAS.Antlr4ExprEval;
+using PMUtils.ExportItems.ProjectOpers.BaseOpers;
+using PMUtils.ExportItems.GloballyOpers.BaseOpers;
+using PMUtils.ExportItems.Interfaces;
+
+namespace PMUtils.ExportItems.ProjectOpers.FileOpers
+{
+    /// <summary>
+    /// 工程导出数据表方法
+    /// </summary>
+    public class ExportProjectDataTableItem : ProjectExportItemBase, IExportDataTableItem
+    {
+        /// <summary>
+        /// 数据表达式
+        /// </summary>
+        public ExprTree DataTableExpr { get; set; }
+
+        public override GloballyExportItemBase ConvertExportItem()
+        {
+            throw new NotImplementedException("导出方法转换");
+        }
+    }
+}
