@@ -1,4 +1,3 @@
-using System;
 using BAS.Antlr4ExprEval;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
@@ -18,7 +17,14 @@ namespace PMUtils.ExportItems.GloballyOpers.FileOpers
 
         public override ProjectExportItemBase ConvertExportItem()
         {
-            throw new NotImplementedException("导出方法转换");
+            var item = new ProjectOpers.FileOpers.ExportProjectDataTableItem()
+            {
+                ItemName = ItemName,
+                ItemRemark = ItemRemark,
+                DataTableExpr = DataTableExpr
+            };
+            item.FileInfoList.AddRange(FileInfoList);
+            return item;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using BAS.Antlr4ExprEval;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
@@ -18,7 +17,14 @@ namespace PMUtils.ExportItems.ProjectOpers.FileOpers
 
         public override GloballyExportItemBase ConvertExportItem()
         {
-            throw new NotImplementedException("导出方法转换");
+            var item = new GloballyOpers.FileOpers.ExportGloballyDataTableItem()
+            {
+                ItemName = ItemName,
+                ItemRemark = ItemRemark,
+                DataTableExpr = DataTableExpr
+            };
+            item.FileInfoList.AddRange(FileInfoList);
+            return item;
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
 using PMUtils.ExportItems.Interfaces;
@@ -42,7 +41,19 @@ namespace PMUtils.ExportItems.ProjectOpers.FileOpers
 
         public override GloballyExportItemBase ConvertExportItem()
         {
-            throw new NotImplementedException("导出方法转换");
+            var item = new GloballyOpers.FileOpers.ExportGloballyIndicatorTableItem()
+            {
+                ItemName = ItemName,
+                ItemRemark = ItemRemark,
+                AssessTemplateName = AssessTemplateName,
+                UnitSpacing = UnitSpacing,
+                MinStartUnitLength = MinStartUnitLength,
+                MinStopUnitLength = MinStopUnitLength,
+                MergeUnits = MergeUnits,
+                ContinuousUnits = ContinuousUnits
+            };
+            item.FileInfoList.AddRange(FileInfoList);
+            return item;
         }
     }
 }
