@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PMUtils.ExportItems.Interfaces;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
 
@@ -12,5 +13,10 @@ namespace PMUtils.ExportItems.GloballyOpers.BaseOpers
         /// 转换为同样设置的工程导出方法
         /// </summary>
         public abstract ProjectExportItemBase ConvertExportItem();
+
+        /// <summary>
+        /// 对所有导出对象（工程或路段）执行一次：所有对象的行一起输出
+        /// </summary>
+        public abstract void Export(List<object> subjects, ExportContext context);
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using BAS.Antlr4ExprEval;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
@@ -25,6 +27,15 @@ namespace PMUtils.ExportItems.GloballyOpers.FileOpers
             };
             item.FileInfoList.AddRange(FileInfoList);
             return item;
+        }
+
+        public override void Export(List<object> subjects, ExportContext context)
+        {
+            var rows = subjects.SelectMany(t => ExportRowUtils.GetDataTableRows(this, t)).ToList();
+            foreach (var fileInfo in FileInfoList)
+            {
+                fileInfo.Export(rows, context);
+            }
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
 using PMUtils.ExportItems.Interfaces;
@@ -54,6 +56,15 @@ namespace PMUtils.ExportItems.GloballyOpers.FileOpers
             };
             item.FileInfoList.AddRange(FileInfoList);
             return item;
+        }
+
+        public override void Export(List<object> subjects, ExportContext context)
+        {
+            var rows = subjects.SelectMany(t => ExportRowUtils.GetIndicatorTableRows(this, t)).ToList();
+            foreach (var fileInfo in FileInfoList)
+            {
+                fileInfo.Export(rows, context);
+            }
         }
     }
 }

@@ -12,5 +12,10 @@ namespace PMUtils.ExportItems.ProjectOpers.BaseOpers
         /// 转换为同样设置的全局导出方法
         /// </summary>
         public abstract GloballyExportItemBase ConvertExportItem();
+
+        /// <summary>
+        /// 对一个导出对象（工程或路段）执行
+        /// </summary>
+        public abstract void Export(object subject, ExportContext context);
     }
 }

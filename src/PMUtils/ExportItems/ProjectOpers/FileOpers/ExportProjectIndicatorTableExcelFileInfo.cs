@@ -1,3 +1,5 @@
+using PMUtils.ExportItems.Interfaces;
+
 namespace PMUtils.ExportItems.ProjectOpers.FileOpers
 {
     /// <summary>
@@ -14,5 +16,10 @@ namespace PMUtils.ExportItems.ProjectOpers.FileOpers
         /// Excel样式行索引，-1表示没有
         /// </summary>
         public int ExcelFormatRowIndex { get; set; }
+
+        protected override ExportFileBase OpenFile(string filePath)
+        {
+            return new ExportExcelFile(filePath, this);
+        }
     }
 }

@@ -55,5 +55,14 @@ namespace PMUtils.ExportItems.ProjectOpers.FileOpers
             item.FileInfoList.AddRange(FileInfoList);
             return item;
         }
+
+        public override void Export(object subject, ExportContext context)
+        {
+            var rows = ExportRowUtils.GetIndicatorTableRows(this, subject);
+            foreach (var fileInfo in FileInfoList)
+            {
+                fileInfo.Export(rows, context);
+            }
+        }
     }
 }

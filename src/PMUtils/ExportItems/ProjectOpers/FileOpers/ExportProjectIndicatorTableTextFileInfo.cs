@@ -1,4 +1,5 @@
 using System.Text;
+using PMUtils.ExportItems.Interfaces;
 
 namespace PMUtils.ExportItems.ProjectOpers.FileOpers
 {
@@ -26,5 +27,10 @@ namespace PMUtils.ExportItems.ProjectOpers.FileOpers
         /// 是否输出列名行
         /// </summary>
         public bool ExportColumnNames { get; set; }
+
+        protected override ExportFileBase OpenFile(string filePath)
+        {
+            return new ExportTextFile(filePath, this);
+        }
     }
 }
