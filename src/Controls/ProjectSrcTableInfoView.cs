@@ -2,14 +2,20 @@ using System;
 using System.Data;
 using DevExpress.XtraEditors;
 using PMUtils.Models;
+using PMUtils.UI.Utils;
 
 namespace PMUtils.UI.Controls
 {
+    /// <summary>
+    /// 工程检测数据表视图：表格显示 GetSrcTableFunc 取出的数据表（行号、里程显示为桩号），可导出
+    /// </summary>
     public partial class ProjectSrcTableInfoView : XtraUserControl
     {
         public ProjectSrcTableInfoView()
         {
             InitializeComponent();
+            ControlTool.SetGridViewAutoRowNumber(gridView1);
+            ControlTool.SetGridViewMileageFormat(gridView1);
         }
 
         /// <summary>
@@ -22,7 +28,16 @@ namespace PMUtils.UI.Controls
         /// </summary>
         public bool AttachProject(Project project)
         {
+            gridControl1.DataSource = project == null ? null : GetSrcTableFunc(project);
             return true;
+        }
+
+        /// <summary>
+        /// 导出表格中的数据
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            ControlTool.ExportFile(gridView1);
         }
     }
 }

@@ -1,6 +1,8 @@
-using System;
 using System.Collections.Generic;
+using System.Data;
+using PMUtils.Enumerates;
 using PMUtils.Models;
+using PMUtils.Utils;
 
 namespace PMUtils.Templates.ImportTemplates
 {
@@ -14,7 +16,28 @@ namespace PMUtils.Templates.ImportTemplates
         /// </summary>
         public List<RouteProperties> ImportRouteProperties(string filePath)
         {
-            throw new NotImplementedException("路线分段表导入");
+            var table = new DataTable("RouteProperties");
+            table.Columns.Add("RouteCode", typeof(string));
+            table.Columns.Add("RouteName", typeof(string));
+            table.Columns.Add("BeginMileage", typeof(decimal));
+            table.Columns.Add("EndMileage", typeof(decimal));
+            table.Columns.Add("StandardCategory", typeof(StandardCategory));
+            CsvTableReader.Read(filePath, table);
+
+            var list = new List<RouteProperties>();
+            foreach (DataRow row in table.Rows)
+            {
+                list.Add(new RouteProperties()
+                {
+                    RouteCode = (string)row["RouteCode"],
+                    RouteName = (string)row["RouteName"],
+                    BeginMileage = (decimal)row["BeginMileage"],
+                    EndMileage = (decimal)row["EndMileage"],
+                    // A DataTable may hold an enum value as its underlying int; unboxing gives the enum either way.
+                    StandardCategory = (StandardCategory)row["StandardCategory"]
+                });
+            }
+            return list;
         }
     }
 }
