@@ -1,10 +1,10 @@
-using System;
 using System.Xml;
+using PMUtils.Xml.ObjectSerialization;
 
 namespace PMUtils.Serialization
 {
     /// <summary>
-    /// 对象序列化操作器：对象与XML文档互转，保留运行时类型
+    /// 对象序列化操作器：对象与XML文档互转，保留运行时类型（格式见 ObjectXmlSerializer）
     /// </summary>
     public class SerializerManipulator
     {
@@ -19,7 +19,8 @@ namespace PMUtils.Serialization
         /// </summary>
         public XmlDocument Save(object obj)
         {
-            throw new NotImplementedException("对象序列化");
+            // 每次新建序列化器：它在写出时记录正在写的对象，不能在线程间共用
+            return new ObjectXmlSerializer().Serialize(obj);
         }
 
         /// <summary>
@@ -27,7 +28,7 @@ namespace PMUtils.Serialization
         /// </summary>
         public object Load(XmlDocument doc)
         {
-            throw new NotImplementedException("对象反序列化");
+            return new ObjectXmlSerializer().Deserialize(doc);
         }
     }
 }
