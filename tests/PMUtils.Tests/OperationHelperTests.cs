@@ -1,8 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml;
 using PMUtils.Parameters;
+using PMUtils.UI.Forms;
 using PMUtils.UI.Utils;
 using Xunit;
 
@@ -46,6 +48,21 @@ namespace PMUtils.Tests
             doc.SelectSingleNode("//Item[Name='LaneWidth']/Value").InnerText = "4.5";
             doc.Save(_tableFile);
             Assert.Equal(4.5m, helper.SpecifyParameterTable().GetValue("LaneWidth"));
+        }
+
+        [Fact]
+        public void ValueEditedInTheEditorIsSavedToTheTableFile()
+        {
+            var table = new OperationHelper().SpecifyParameterTable();
+            using (var dialogs = new ModalDialogs())
+            using (var form = new ParameterTableEditForm() { ParameterTable = table })
+            {
+                // The grid writes cell edits straight into the bound items.
+                table.Items.First(t => t.Name == "LaneWidth").Value = 4.5m;
+                typeof(ParameterTableEditForm).GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "参数表已保存!" }, dialogs.Messages);
+            }
+            Assert.Equal(4.5m, ParameterTable.Load(_tableFile).GetValue("LaneWidth"));
         }
     }
 }

@@ -389,6 +389,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Scroll += Grid_Scroll;
             grid.HandleCreated += Grid_HandleCreated;
             grid.DataError += Grid_DataError;
+            grid.EditingControlShowing += Grid_EditingControlShowing;
         }
 
         private void DetachGrid(DataGridView grid)
@@ -402,6 +403,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Scroll -= Grid_Scroll;
             grid.HandleCreated -= Grid_HandleCreated;
             grid.DataError -= Grid_DataError;
+            grid.EditingControlShowing -= Grid_EditingControlShowing;
         }
 
         private void SyncRowCount()
@@ -554,6 +556,34 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.ScrollOrientation == ScrollOrientation.VerticalScroll)
             {
                 RaiseTopRowChangedIfNeeded();
+            }
+        }
+
+        /// <summary>
+        /// Cell edits reach the bound item as they are typed, so a button that takes no focus
+        /// (e.g. a save button) sees the value on screen. A text that does not convert yet
+        /// (e.g. "-") is simply not written.
+        /// </summary>
+        private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.TextChanged -= EditingControl_TextChanged;
+            e.Control.TextChanged += EditingControl_TextChanged;
+        }
+
+        private void EditingControl_TextChanged(object sender, EventArgs e)
+        {
+            DataGridViewCell cell = _grid.CurrentCell;
+            GridColumn column = cell == null || !_grid.IsCurrentCellInEditMode ? null : GetColumn(cell.ColumnIndex);
+            if (column == null)
+            {
+                return;
+            }
+            try
+            {
+                SetRowCellValue(cell.RowIndex, column.FieldName, ((Control)sender).Text);
+            }
+            catch (Exception)
+            {
             }
         }
 
