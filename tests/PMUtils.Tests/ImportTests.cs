@@ -21,8 +21,28 @@ namespace PMUtils.Tests
     {
         private readonly string _root = Path.Combine(Path.GetTempPath(), "ImportTests_" + Guid.NewGuid().ToString("N"));
 
+        /// <summary>
+        /// The outermost folder of the parameter table path that OperationHelper.ImportProjects may create
+        /// </summary>
+        private readonly string _createdDirectory = new[] { @"Config", @"Config\PMUtils", @"Config\PMUtils\ParameterTables" }
+            .Select(t => AppDomain.CurrentDomain.BaseDirectory + t).FirstOrDefault(t => !Directory.Exists(t));
+
+        /// <summary>
+        /// The default table it saves when there is none
+        /// </summary>
+        private readonly string _createdTableFile = new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory + @"Config\PMUtils\ParameterTables", "默认参数表.xml") }
+            .FirstOrDefault(t => !File.Exists(t));
+
         public void Dispose()
         {
+            if (_createdTableFile != null)
+            {
+                File.Delete(_createdTableFile);
+            }
+            if (_createdDirectory != null && Directory.Exists(_createdDirectory))
+            {
+                Directory.Delete(_createdDirectory, true);
+            }
             if (Directory.Exists(_root))
             {
                 Directory.Delete(_root, true);
@@ -81,33 +101,48 @@ namespace PMUtils.Tests
         }
 
         [Fact]
-        public void TwoImportedFoldersGiveTheirProjectsWhichShowInTheTreeAndTheViews()
+        public void ImportProjectsShowsTheFoldersInTheTreeAndCancelImportsNothing()
         {
-            var messages = new List<string>();
-            var form = RunImport(WriteTwoProjects(), messages);
-
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Empty(messages);
-            var a = form.ProjectList[0];
-            var b = form.ProjectList[1];
-            Assert.Equal(new object[] { "京港澳一段", "G4", "上行", "1", 12345m, 12545.5m, StandardCategory.一级公路 },
-                new object[] { a.Name, a.RouteCode, a.Direction, a.Lane, a.BeginMileage, a.EndMileage, a.StandardCategory });
-            Assert.Equal(new[] { 12345m, 12445m, 2.31m, 12445m, 12545.5m, 1.8m }, a.SrcIRITable.Rows.Cast<System.Data.DataRow>().SelectMany(r => r.ItemArray).Cast<decimal>());
-            Assert.Equal(new object[] { 12400m, "龟裂", 1.25m }, a.DiseaseTable.Rows[0].ItemArray);
-            // No Name in Project.txt: the folder name. A missing CSV gives an empty table with its columns.
-            Assert.Equal("沪昆二段", b.Name);
-            Assert.Equal(0, b.SrcIRITable.Rows.Count);
-            Assert.Equal(new[] { "Mileage", "DiseaseType", "Remark" }, b.LandscapeDiseaseTable.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(typeof(string), b.LandscapeDiseaseTable.Columns["Remark"].DataType);
-
+            var paths = WriteTwoProjects();
+            bool cancel = true;
             using (var main = new MainViewControl())
+            using (var dialogs = new ModalDialogs(form =>
+            {
+                var select = form as ProjectSelectForm;
+                if (select != null)
+                {
+                    if (!cancel && select.ProjectPathList.Count == 0)
+                    {
+                        select.ProjectPathList.AddRange(paths);
+                    }
+                    select.DialogResult = cancel ? DialogResult.Cancel : DialogResult.OK;
+                }
+            }))
             {
                 var tree = GetField<ProjectTreeControl>(main, "projectTreeControl1");
-                tree.AppendProjects(form.ProjectList);
                 var treeList = GetField<TreeList>(tree, "treeProject");
                 var root = treeList.Nodes[0];
-                Assert.Equal("工程数据(2)", root.GetDisplayText(GetField<DevExpress.XtraTreeList.Columns.TreeListColumn>(tree, "treeListColumn1")));
-                Assert.Equal(new[] { a, b }, root.Nodes.Select(n => ((ProjectTreeNodeTag)n.Tag).Data));
+                var column = GetField<DevExpress.XtraTreeList.Columns.TreeListColumn>(tree, "treeListColumn1");
+                Assert.False(main.ImportProjects());
+                Assert.Equal("工程数据(0)", root.GetDisplayText(column));
+
+                cancel = false;
+                Assert.True(main.ImportProjects());
+
+                Assert.Empty(dialogs.Messages);
+                Assert.Equal("工程数据(2)", root.GetDisplayText(column));
+                Assert.Equal(new[] { "京港澳一段", "沪昆二段" }, root.Nodes.Select(n => n.GetDisplayText(column)));
+                var a = (Project)((ProjectTreeNodeTag)root.Nodes[0].Tag).Data;
+                var b = (Project)((ProjectTreeNodeTag)root.Nodes[1].Tag).Data;
+                Assert.Equal(new object[] { "京港澳一段", "G4", "上行", "1", 12345m, 12545.5m, StandardCategory.双车道公路 },
+                    new object[] { a.Name, a.RouteCode, a.Direction, a.Lane, a.BeginMileage, a.EndMileage, a.StandardCategory });
+                Assert.Equal(new[] { 12345m, 12445m, 2.31m, 12445m, 12545.5m, 1.8m }, a.SrcIRITable.Rows.Cast<System.Data.DataRow>().SelectMany(r => r.ItemArray).Cast<decimal>());
+                Assert.Equal(new object[] { 12400m, "龟裂", 1.25m }, a.DiseaseTable.Rows[0].ItemArray);
+                // No Name in Project.txt: the folder name. A missing CSV gives an empty table with its columns.
+                Assert.Equal("沪昆二段", b.Name);
+                Assert.Equal(0, b.SrcIRITable.Rows.Count);
+                Assert.Equal(new[] { "Mileage", "DiseaseType", "Remark" }, b.LandscapeDiseaseTable.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+                Assert.Equal(typeof(string), b.LandscapeDiseaseTable.Columns["Remark"].DataType);
 
                 // Focusing a project node shows it: base info with stakes, IRI rows with stakes.
                 treeList.FocusedNode = root.Nodes[0];
