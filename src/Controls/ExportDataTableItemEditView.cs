@@ -788,6 +788,7 @@ namespace PMUtils.UI.Controls
                     this.SeparateString = textFileInfo.SeparateString;
                     this.NewLineString = textFileInfo.NewLineString;
                     this.Encoding = textFileInfo.Encoding;
+                    this.ExportColumnNames = textFileInfo.ExportColumnNames;
 
                     this.panelTextFileBasicInfo.Visible = true;
                     this.panelExcelFileBasicInfo.Visible = false;
@@ -830,6 +831,7 @@ namespace PMUtils.UI.Controls
                 textFileInfo.SeparateString = this.SeparateString;
                 textFileInfo.NewLineString = this.NewLineString;
                 textFileInfo.Encoding = this.Encoding;
+                textFileInfo.ExportColumnNames = this.ExportColumnNames;
             }
 
             fileInfo.UnitMatchExpr = this.UnitMatchExpr;

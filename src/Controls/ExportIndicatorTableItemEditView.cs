@@ -880,6 +880,7 @@ namespace PMUtils.UI.Controls
                 this.SeparateString = tmpFileInfo.SeparateString;
                 this.NewLineString = tmpFileInfo.NewLineString;
                 this.Encoding = tmpFileInfo.Encoding;
+                this.ExportColumnNames = tmpFileInfo.ExportColumnNames;
 
                 this.panelTextFileBasicInfo.Visible = true;
                 this.panelExcelFileBasicInfo.Visible = false;
@@ -918,6 +919,7 @@ namespace PMUtils.UI.Controls
                 tmpFileInfo.SeparateString = this.SeparateString;
                 tmpFileInfo.NewLineString = this.NewLineString;
                 tmpFileInfo.Encoding = this.Encoding;
+                tmpFileInfo.ExportColumnNames = this.ExportColumnNames;
             }
             fileInfo.UnitMatchExpr = this.UnitMatchExpr;
             fileInfo.DstPathExpr = this.DstPathExpr;
