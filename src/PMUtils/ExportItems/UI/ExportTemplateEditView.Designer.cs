@@ -77,7 +77,7 @@ namespace PMUtils.ExportItems.UI
             // 
             this.textEditTemplateName.Location = new System.Drawing.Point(78, 3);
             this.textEditTemplateName.Name = "textEditTemplateName";
-            this.textEditTemplateName.Size = new System.Drawing.Size(769, 20);
+            this.textEditTemplateName.Size = new System.Drawing.Size(400, 20);
             this.textEditTemplateName.StyleController = this.layoutControl1;
             this.textEditTemplateName.TabIndex = 4;
             // 
