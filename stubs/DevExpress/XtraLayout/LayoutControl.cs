@@ -40,6 +40,12 @@ namespace DevExpress.XtraLayout
             foreach (LayoutControlItem item in GetItems())
             {
                 _captionWidths[item] = item.Control.Left - item.Location.X;
+                // An editor that reaches the right edge at design size follows the width, as the
+                // items of a real layout do, instead of making the container scroll.
+                if (item.Control.Right >= ClientSize.Width - 12)
+                {
+                    item.Control.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                }
             }
             Invalidate();
         }
