@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using PMUtils.Models;
 using PMUtils.Parameters;
@@ -30,8 +31,8 @@ namespace PMUtils.AssessItems.AssessItems
         public ParameterTable ParameterTable { get; set; }
 
         /// <summary>
-        /// 已算出的指标，按评定项 Sort 顺序写入
+        /// 已算出的指标，按评定项 Sort 顺序写入；指标名不区分大小写
         /// </summary>
-        public Dictionary<string, object> Indicators { get; } = new Dictionary<string, object>();
+        public Dictionary<string, object> Indicators { get; } = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 }

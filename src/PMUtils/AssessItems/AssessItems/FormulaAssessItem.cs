@@ -27,7 +27,8 @@ namespace PMUtils.AssessItems.AssessItems
 
         public override void Assess(AssessUnit unit)
         {
-            throw new NotImplementedException("公式评定项：由已算出的指标按表达式计算输出指标");
+            // 变量为本单元已算出的指标（Sort 更小的评定项）
+            unit.Indicators[OutputIndicatorDefinition.Name] = Convert.ToDecimal(Expr.Evaluate(unit.Indicators));
         }
     }
 }

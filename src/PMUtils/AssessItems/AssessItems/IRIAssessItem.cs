@@ -18,7 +18,17 @@ namespace PMUtils.AssessItems.AssessItems
 
         public override void Assess(AssessUnit unit)
         {
-            throw new NotImplementedException("IRI评定项(平整度)：IRI 和 RQI");
+            decimal iri;
+            if (!TryGetWeightedMean(unit, unit.Project.SrcIRITable, "IRI", out iri))
+            {
+                SetInitialValues(unit);
+                return;
+            }
+            // RQI = 100/(1+RQI_a0·e^(RQI_a1·IRI))
+            var a0 = (double)unit.ParameterTable.GetValue("RQI_a0");
+            var a1 = (double)unit.ParameterTable.GetValue("RQI_a1");
+            unit.Indicators["IRI"] = iri;
+            unit.Indicators["RQI"] = (decimal)(100.0 / (1.0 + a0 * Math.Exp(a1 * (double)iri)));
         }
     }
 }

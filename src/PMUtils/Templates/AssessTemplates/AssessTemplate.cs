@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using BAS.Antlr4ExprEval;
+using PMUtils.AssessItems.AssessItems;
 using PMUtils.Serialization;
 
 namespace PMUtils.Templates.AssessTemplates
@@ -73,7 +75,69 @@ namespace PMUtils.Templates.AssessTemplates
         /// </summary>
         public void CheckAndSave()
         {
-            throw new NotImplementedException("评定模板检查");
+            if (string.IsNullOrWhiteSpace(TemplateName))
+            {
+                throw new Exception("评定模板名称不能为空!");
+            }
+            foreach (var matchTemplate in MatchTemplates)
+            {
+                if (string.IsNullOrWhiteSpace(matchTemplate.Name))
+                {
+                    throw new Exception("评定模板[" + TemplateName + "]中有匹配模板名称为空!");
+                }
+                CheckExprSyntax(matchTemplate.MatchExpr, "匹配模板[" + matchTemplate.Name + "]的匹配条件");
+                var indicatorNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (var assessItem in matchTemplate.AssessItems)
+                {
+                    if (string.IsNullOrWhiteSpace(assessItem.ItemName))
+                    {
+                        throw new Exception("匹配模板[" + matchTemplate.Name + "]中有评定项名称为空!");
+                    }
+                    var formulaAssessItem = assessItem as FormulaAssessItem;
+                    if (formulaAssessItem != null)
+                    {
+                        if (formulaAssessItem.Expr == null)
+                        {
+                            throw new Exception("匹配模板[" + matchTemplate.Name + "]中评定项[" + assessItem.ItemName + "]的公式不能为空!");
+                        }
+                        CheckExprSyntax(formulaAssessItem.Expr, "匹配模板[" + matchTemplate.Name + "]中评定项[" + assessItem.ItemName + "]的公式");
+                    }
+                    var pbAssessItem = assessItem as PBAssessItem;
+                    if (pbAssessItem != null)
+                    {
+                        CheckExprSyntax(pbAssessItem.PB1ConditionExpr, "匹配模板[" + matchTemplate.Name + "]中评定项[" + assessItem.ItemName + "]的轻度跳车条件");
+                        CheckExprSyntax(pbAssessItem.PB2ConditionExpr, "匹配模板[" + matchTemplate.Name + "]中评定项[" + assessItem.ItemName + "]的中度跳车条件");
+                        CheckExprSyntax(pbAssessItem.PB3ConditionExpr, "匹配模板[" + matchTemplate.Name + "]中评定项[" + assessItem.ItemName + "]的重度跳车条件");
+                    }
+                    foreach (var indicatorDefinition in assessItem.GetIndicatorDefinitions())
+                    {
+                        if (!indicatorNames.Add(indicatorDefinition.Name))
+                        {
+                            throw new Exception("匹配模板[" + matchTemplate.Name + "]中指标名称[" + indicatorDefinition.Name + "]重复!");
+                        }
+                    }
+                }
+            }
+            Save();
+        }
+
+        /// <summary>
+        /// 表达式语法检查，null 不检查；有错时抛出带位置说明的异常
+        /// </summary>
+        private static void CheckExprSyntax(ExprTree expr, string description)
+        {
+            if (expr == null)
+            {
+                return;
+            }
+            try
+            {
+                expr.CheckSyntax();
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(description + "[" + expr.Expression + "]语法错误:" + ex.Message, ex);
+            }
         }
 
         public override string ToString()
