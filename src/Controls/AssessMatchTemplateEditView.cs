@@ -62,7 +62,7 @@ namespace PMUtils.UI.Controls
         }
 
         /// <summary>
-        /// 名称不能为空，匹配条件（有时）须语法正确
+        /// 名称不能为空，填写了的匹配条件须语法正确
         /// </summary>
         public bool Verification()
         {
@@ -80,7 +80,7 @@ namespace PMUtils.UI.Controls
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("匹配条件语法错误：" + ex.Message, "错误");
+                    MessageBox.Show("匹配条件有误：" + ex.Message, "错误");
                     return false;
                 }
             }

@@ -67,7 +67,7 @@ namespace PMUtils.UI.Controls
             }
             catch (Exception ex)
             {
-                MessageBox.Show("计算表达式语法错误：" + ex.Message, "错误");
+                MessageBox.Show("计算表达式有误：" + ex.Message, "错误");
                 return false;
             }
             return true;

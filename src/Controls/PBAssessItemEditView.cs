@@ -43,7 +43,7 @@ namespace PMUtils.UI.Controls
         }
 
         /// <summary>
-        /// 名称不能为空，三个跳车条件都须填写且语法正确
+        /// 名称不能为空，填写了的跳车条件须语法正确（空的条件不计该级跳车）
         /// </summary>
         public bool Verification()
         {
@@ -58,26 +58,38 @@ namespace PMUtils.UI.Controls
         }
 
         /// <summary>
-        /// 检查一个跳车条件：不能为空，语法须正确
+        /// 检查一个跳车条件的语法，空条件不检查
         /// </summary>
         private bool VerifyCondition(string caption, TextEdit textEdit)
+        {
+            var conditionExpr = GetConditionExpr(textEdit);
+            if (conditionExpr == null)
+            {
+                return true;
+            }
+            try
+            {
+                conditionExpr.CheckSyntax();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(caption + "有误：" + ex.Message, "错误");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 界面上的跳车条件，空白文本为 null
+        /// </summary>
+        private static ExprTree GetConditionExpr(TextEdit textEdit)
         {
             string exprString = textEdit.Text.Trim();
             if (string.IsNullOrEmpty(exprString))
             {
-                MessageBox.Show(caption + "不能为空!", "提示");
-                return false;
+                return null;
             }
-            try
-            {
-                new ExprTree(exprString).CheckSyntax();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(caption + "语法错误：" + ex.Message, "错误");
-                return false;
-            }
-            return true;
+            return new ExprTree(exprString);
         }
 
         /// <summary>
@@ -96,9 +108,9 @@ namespace PMUtils.UI.Controls
             var assessItem = (PBAssessItem)assessObject;
             assessItem.ItemName = GetNameByUI();
             assessItem.StatisticsSpacing = spinEditStatisticsSpacing.Value;
-            assessItem.PB1ConditionExpr = new ExprTree(textEditPB1ConditionExpr.Text.Trim());
-            assessItem.PB2ConditionExpr = new ExprTree(textEditPB2ConditionExpr.Text.Trim());
-            assessItem.PB3ConditionExpr = new ExprTree(textEditPB3ConditionExpr.Text.Trim());
+            assessItem.PB1ConditionExpr = GetConditionExpr(textEditPB1ConditionExpr);
+            assessItem.PB2ConditionExpr = GetConditionExpr(textEditPB2ConditionExpr);
+            assessItem.PB3ConditionExpr = GetConditionExpr(textEditPB3ConditionExpr);
             assessItem.Sort = Convert.ToInt32(spinEditSort.Value);
         }
         #endregion

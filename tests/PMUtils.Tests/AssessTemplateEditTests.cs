@@ -125,7 +125,7 @@ namespace PMUtils.Tests
 
         [Theory]
         [InlineData("rqi", "1", "同一个匹配模板中不允许出现相同的指标名称!")]
-        [InlineData("PQI", "0.5 *", "计算表达式语法错误：")]
+        [InlineData("PQI", "0.5 *", "计算表达式有误：表达式语法错误")]
         [InlineData("", "1", "输出指标名称不能为空!")]
         public void RefusedInputShowsWhyAndLeavesTheItemUnchanged(string indicatorName, string expr, string message)
         {
