@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using PMUtils.Serialization;
 
 namespace PMUtils.Parameters
@@ -102,9 +101,7 @@ namespace PMUtils.Parameters
         /// </summary>
         public static ParameterTable Load(string path)
         {
-            var doc = new XmlDocument();
-            doc.Load(path);
-            return (ParameterTable)SerializerManipulator.Instance.Load(doc);
+            return (ParameterTable)SerializerManipulator.Instance.LoadFile(path);
         }
 
         /// <summary>
@@ -112,11 +109,7 @@ namespace PMUtils.Parameters
         /// </summary>
         public void Save()
         {
-            if (!Directory.Exists(PARAMETER_TABLE_DIRECTORY))
-            {
-                Directory.CreateDirectory(PARAMETER_TABLE_DIRECTORY);
-            }
-            SerializerManipulator.Instance.Save(this).Save(Path.Combine(PARAMETER_TABLE_DIRECTORY, Name + ".xml"));
+            SerializerManipulator.Instance.SaveFile(this, PARAMETER_TABLE_DIRECTORY, Name);
         }
     }
 }

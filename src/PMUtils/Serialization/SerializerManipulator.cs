@@ -1,3 +1,4 @@
+using System.IO;
 using System.Xml;
 using PMUtils.Xml.ObjectSerialization;
 
@@ -29,6 +30,28 @@ namespace PMUtils.Serialization
         public object Load(XmlDocument doc)
         {
             return new ObjectXmlSerializer().Deserialize(doc);
+        }
+
+        /// <summary>
+        /// 由XML文件还原对象
+        /// </summary>
+        public object LoadFile(string path)
+        {
+            var doc = new XmlDocument();
+            doc.Load(path);
+            return Load(doc);
+        }
+
+        /// <summary>
+        /// 对象保存为文件夹中的 &lt;name&gt;.xml，文件夹不存在时创建
+        /// </summary>
+        public void SaveFile(object obj, string directory, string name)
+        {
+            if (!Directory.Exists(directory))
+            {
+                Directory.CreateDirectory(directory);
+            }
+            Save(obj).Save(Path.Combine(directory, name + ".xml"));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using BAS.Antlr4ExprEval;
 using PMUtils.AssessItems.AssessItems;
 using PMUtils.Serialization;
@@ -36,18 +35,11 @@ namespace PMUtils.Templates.AssessTemplates
         /// </summary>
         public static List<AssessTemplate> GetAllTemplates()
         {
-            var list = new List<AssessTemplate>();
             if (!Directory.Exists(ASSESS_TEMPLATE_DIRECTORY))
             {
-                return list;
+                return new List<AssessTemplate>();
             }
-            foreach (var fileName in Directory.GetFiles(ASSESS_TEMPLATE_DIRECTORY, "*.xml").OrderBy(t => t))
-            {
-                var doc = new XmlDocument();
-                doc.Load(fileName);
-                list.Add((AssessTemplate)SerializerManipulator.Instance.Load(doc));
-            }
-            return list;
+            return Directory.GetFiles(ASSESS_TEMPLATE_DIRECTORY, "*.xml").OrderBy(t => t).Select(t => (AssessTemplate)SerializerManipulator.Instance.LoadFile(t)).ToList();
         }
 
         /// <summary>
@@ -63,11 +55,7 @@ namespace PMUtils.Templates.AssessTemplates
         /// </summary>
         public void Save()
         {
-            if (!Directory.Exists(ASSESS_TEMPLATE_DIRECTORY))
-            {
-                Directory.CreateDirectory(ASSESS_TEMPLATE_DIRECTORY);
-            }
-            SerializerManipulator.Instance.Save(this).Save(Path.Combine(ASSESS_TEMPLATE_DIRECTORY, TemplateName + ".xml"));
+            SerializerManipulator.Instance.SaveFile(this, ASSESS_TEMPLATE_DIRECTORY, TemplateName);
         }
 
         /// <summary>

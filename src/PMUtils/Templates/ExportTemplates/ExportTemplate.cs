@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Xml;
 using PMUtils.ExportItems.GloballyOpers.BaseOpers;
 using PMUtils.ExportItems.ProjectOpers.BaseOpers;
 using PMUtils.Serialization;
@@ -46,18 +45,11 @@ namespace PMUtils.Templates.ExportTemplates
         /// </summary>
         public static List<ExportTemplate> GetAllTemplates()
         {
-            var list = new List<ExportTemplate>();
             if (!Directory.Exists(EXPORT_TEMPLATE_DIRECTORY))
             {
-                return list;
+                return new List<ExportTemplate>();
             }
-            foreach (var fileName in Directory.GetFiles(EXPORT_TEMPLATE_DIRECTORY, "*.xml").OrderBy(t => t))
-            {
-                var doc = new XmlDocument();
-                doc.Load(fileName);
-                list.Add((ExportTemplate)SerializerManipulator.Instance.Load(doc));
-            }
-            return list;
+            return Directory.GetFiles(EXPORT_TEMPLATE_DIRECTORY, "*.xml").OrderBy(t => t).Select(t => (ExportTemplate)SerializerManipulator.Instance.LoadFile(t)).ToList();
         }
 
         /// <summary>
@@ -65,11 +57,7 @@ namespace PMUtils.Templates.ExportTemplates
         /// </summary>
         public void Save()
         {
-            if (!Directory.Exists(EXPORT_TEMPLATE_DIRECTORY))
-            {
-                Directory.CreateDirectory(EXPORT_TEMPLATE_DIRECTORY);
-            }
-            SerializerManipulator.Instance.Save(this).Save(Path.Combine(EXPORT_TEMPLATE_DIRECTORY, TemplateName + ".xml"));
+            SerializerManipulator.Instance.SaveFile(this, EXPORT_TEMPLATE_DIRECTORY, TemplateName);
         }
 
         public override string ToString()
