@@ -24,14 +24,14 @@ namespace PMUtils.UI.Forms
             this.panelFill.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelFill.Location = new System.Drawing.Point(0, 0);
             this.panelFill.Name = "panelFill";
-            this.panelFill.Size = new System.Drawing.Size(1070, 669);
+            this.panelFill.Size = new System.Drawing.Size(1212, 778);
             this.panelFill.TabIndex = 0;
             // 
             // ExportTemplateEditForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1070, 669);
+            this.ClientSize = new System.Drawing.Size(1212, 778);
             this.Controls.Add(this.panelFill);
             this.Name = "ExportTemplateEditForm";
             this.ShowIcon = false;

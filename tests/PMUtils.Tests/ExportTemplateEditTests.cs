@@ -16,6 +16,7 @@ using PMUtils.ExportItems.ProjectOpers.FileOpers;
 using PMUtils.Templates.AssessTemplates;
 using PMUtils.Templates.ExportTemplates;
 using PMUtils.UI.Controls;
+using PMUtils.UI.Forms;
 using Xunit;
 
 namespace PMUtils.Tests
@@ -160,6 +161,31 @@ namespace PMUtils.Tests
             {
                 File.Delete(Path.Combine(TemplateDirectory, "保存测试.xml"));
                 File.Delete(newFile);
+            }
+        }
+
+        [Fact]
+        public void EditorFormHasRoomForTheLastUnitLengthAndTheTextFileSettings()
+        {
+            var template = new ExportTemplate() { TemplateName = "尺寸测试" };
+            var item = (ExportProjectIndicatorTableItem)NewItem(false, false);
+            item.FileInfoList.RemoveAt(0);
+            template.ProjectExportItems.Add(item);
+            using (var form = new ExportTemplateEditForm())
+            {
+                form.Template = template;
+                form.Show();
+                var control = (ExportTemplateEditControl)Field<PanelControl>(form, "panelFill").Controls[0];
+                Field<TreeList>(control, "treeList1").FocusedNode = GroupNode(control, 1).Nodes[0];
+                Application.DoEvents();
+                var itemView = Field<PanelControl>(control, "panelFFill").Controls[0];
+                var onScreen = form.RectangleToScreen(form.ClientRectangle);
+                foreach (var name in new[] { "spinEditMinStopUnitLength", "cbxSeparateString", "cbxEncoding" })
+                {
+                    var editor = Field<Control>(itemView, name);
+                    Assert.True(editor.Visible, name);
+                    Assert.True(onScreen.Contains(editor.RectangleToScreen(editor.ClientRectangle)), name);
+                }
             }
         }
 
