@@ -425,6 +425,9 @@ namespace PMUtils.UI.Controls
                     newNode1.Tag = newExcelFileInfo;
 
                     treeListFileInfoList.FocusedNode = newNode1;
+                    // A node added to an empty list is focused before its Tag is set, so the panel is
+                    // loaded from the new file here.
+                    this.FileInfo2UI(newExcelFileInfo);
                     break;
 
                 case 2:
@@ -433,6 +436,7 @@ namespace PMUtils.UI.Controls
                     TreeListNode newNode2 = treeListFileInfoList.Nodes.Add(new object[] { newTextFileInfo.Remark});
                     newNode2.Tag = newTextFileInfo;
                     treeListFileInfoList.FocusedNode = newNode2;
+                    this.FileInfo2UI(newTextFileInfo);
                     break;
 
                 case 3:
@@ -465,6 +469,7 @@ namespace PMUtils.UI.Controls
                     TreeListNode newNode3 = treeListFileInfoList.Nodes.Add(new object[] { newExcelFileInfo2.Remark });
                     newNode3.Tag = newExcelFileInfo2;
                     treeListFileInfoList.FocusedNode = newNode3;
+                    this.FileInfo2UI(newExcelFileInfo2);
                     break;
 
                 case 4:
@@ -493,6 +498,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode newNode4 = treeListFileInfoList.Nodes.Add(new object[] { newTextFileInfo2.Remark });
                         newNode4.Tag = newTextFileInfo2;
                         treeListFileInfoList.FocusedNode = newNode4;
+                        this.FileInfo2UI(newTextFileInfo2);
                     }
                     break;
 
@@ -532,6 +538,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode newNode5 = treeListFileInfoList.Nodes.Add(new object[] { pasteInfo.Remark });
                         newNode5.Tag = pasteInfo;
                         treeListFileInfoList.FocusedNode = newNode5;
+                        this.FileInfo2UI(pasteInfo);
                     }
                     break;
 
@@ -561,6 +568,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode newNode6 = treeListFileInfoList.Nodes.Add(new object[] { pasteInfo2.Remark });
                         newNode6.Tag = pasteInfo2;
                         treeListFileInfoList.FocusedNode = newNode6;
+                        this.FileInfo2UI(pasteInfo2);
                         break;
                     }
 
@@ -659,6 +667,7 @@ namespace PMUtils.UI.Controls
                         ExportProjectIndicatorTableColumn cpycol = SerializerManipulator.Instance.Load(cpy5_doc) as ExportProjectIndicatorTableColumn;
 
                         columns.Insert(gridViewColumns.FocusedRowHandle + 1, cpycol);
+                        this.gridViewColumns.RefreshData();
                         gridViewColumns.FocusedRowHandle = gridViewColumns.FocusedRowHandle + 1;
                     }
                     break;
@@ -691,14 +700,13 @@ namespace PMUtils.UI.Controls
             // Edits in the panel live only in the controls until written back. Before focus moves,
             // the old node's file info is updated from the panel and its caption refreshed.
             // Without this, FocusedNodeChanged would reload the panel from the new node and drop
-            // those edits.
+            // those edits. A right click writes them back too, as the menu's items move the focus.
             var oldNode = treeListFileInfoList.FocusedNode;
             var newNode = treeListFileInfoList.GetNodeAt(e.Location);
-            if (oldNode != newNode)
+            if (oldNode != newNode || e.Button == MouseButtons.Right)
             {
-                // Write-back happens only when the click lands on a node that carries a file info.
-                // A click on empty space leaves the old node's object untouched.
-                if (oldNode != null && newNode != null && newNode.Tag != null)
+                // A click on empty space clears the focus, so it writes the panel back as well.
+                if (oldNode != null)
                 {
                     var fileInfo = oldNode.Tag as ExportProjectIndicatorTableBaseFileInfo;
                     if (fileInfo != null)

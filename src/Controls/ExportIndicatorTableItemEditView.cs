@@ -513,6 +513,9 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        // A node added to an empty list is focused before its Tag is set, so the
+                        // panel is loaded from the new file here.
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 2://添加Text输出文件ToolStripMenuItem
@@ -522,6 +525,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 3://复制并粘贴为Excel输出文件ToolStripMenuItem
@@ -553,6 +557,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 4://复制并粘贴为Text输出文件ToolStripMenuItem
@@ -580,6 +585,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 5://复制ToolStripMenuItem
@@ -615,6 +621,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 7://粘贴为Text输出文件ToolStripMenuItem
@@ -640,6 +647,7 @@ namespace PMUtils.UI.Controls
                         TreeListNode treeListNode = this.treeListFileInfoList.Nodes.Add(new object[] { fileInfo.Remark });
                         treeListNode.Tag = fileInfo;
                         this.treeListFileInfoList.FocusedNode = treeListNode;
+                        FileInfo2UI(fileInfo);
                     }
                     break;
                 case 8://删除ToolStripMenuItem
@@ -736,6 +744,7 @@ namespace PMUtils.UI.Controls
                         XmlDocument doc = SerializerManipulator.Instance.Save(currentColumn);
                         ExportProjectIndicatorTableColumn newColumn = SerializerManipulator.Instance.Load(doc) as ExportProjectIndicatorTableColumn;
                         dataSource.Insert(this.gridViewColumns.FocusedRowHandle + 1, newColumn);
+                        this.gridViewColumns.RefreshData();
                         this.gridViewColumns.FocusedRowHandle = this.gridViewColumns.FocusedRowHandle + 1;
                     }
                     break;
@@ -775,12 +784,11 @@ namespace PMUtils.UI.Controls
             // Before focus moves, the fields still on screen belong to the previously focused
             // file. They are written back into that file's object here, because the
             // FocusedNodeChanged handler reloads the panel and would otherwise throw those edits
-            // away.
-            if (preFocusedNode != currentFocusedNode)// 在切换前保存当前条目信息
+            // away. A right click writes them back too, as the menu's items move the focus.
+            if (preFocusedNode != currentFocusedNode || e.Button == MouseButtons.Right)// 在切换前保存当前条目信息
             {
-                // Edits are saved only when the click lands on another node that carries a file
-                // object. A click on empty space changes focus without saving the panel first.
-                if (preFocusedNode != null && currentFocusedNode != null && currentFocusedNode.Tag != null)
+                // A click on empty space clears the focus, so it saves the panel as well.
+                if (preFocusedNode != null)
                 {
                     ExportProjectIndicatorTableBaseFileInfo currentFileInfo = preFocusedNode.Tag as ExportProjectIndicatorTableBaseFileInfo;
                     if (currentFileInfo != null)

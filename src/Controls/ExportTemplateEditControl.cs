@@ -439,6 +439,7 @@ namespace PMUtils.UI.Controls
             // The tree node is removed after the template list, so the tree and the template stay
             // in step.
             cmi.Remove();
+            _isModify = true;
         }
 
         private void menuItemPaste_Click(object sender, EventArgs e)
@@ -475,6 +476,7 @@ namespace PMUtils.UI.Controls
             // ToString().
             var newNode = node.Nodes.Add(method.ItemName);
             newNode.Tag = method;
+            _isModify = true;
             node.ExpandAll();
             // Focusing the pasted node opens its editor through FocusedNodeChanged.
             treeList1.FocusedNode = newNode;

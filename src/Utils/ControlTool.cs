@@ -118,7 +118,7 @@ namespace PMUtils.UI.Utils
                         gridView.ExportToText(saveFileDialog1.FileName); break;
                     case ".csv":
                         gridView.ExportToCsv(saveFileDialog1.FileName); break;
-                    default: break;
+                    default: throw new NotSupportedException("不支持的文件类型:" + extension);
                 }
                 if (MessageBox.Show("导出完成,是否打开文件?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {

@@ -164,6 +164,72 @@ namespace PMUtils.Tests
             }
         }
 
+        /// <summary>
+        /// Opens the item of a one-item template in the editor and returns its item view.
+        /// </summary>
+        private static Control OpenItem(ExportTemplateEditControl control, ExportItemBase item)
+        {
+            var template = new ExportTemplate() { TemplateName = "文件测试" };
+            template.ProjectExportItems.Add((ProjectExportItemBase)item);
+            control.Template = template;
+            Field<TreeList>(control, "treeList1").FocusedNode = GroupNode(control, 1).Nodes[0];
+            return Field<PanelControl>(control, "panelFFill").Controls[0];
+        }
+
+        private static void MouseDownOnFiles(Control itemView, MouseButtons button, int y)
+        {
+            itemView.GetType().GetMethod("TreeListFileInfoList_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(itemView, new object[] { Field<TreeList>(itemView, "treeListFileInfoList"), new MouseEventArgs(button, 1, 5, y, 0) });
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CopiedColumnIsShownAndFileEditsSurviveAClickOnEmptySpace(bool dataTable)
+        {
+            var item = NewItem(false, dataTable);
+            var excel = item.FileInfoList[0];
+            using (var control = new ExportTemplateEditControl())
+            {
+                var itemView = OpenItem(control, item);
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(itemView, "gridViewColumns");
+                Assert.True(Field<GroupControl>(itemView, "groupFileInfo").PerformCustomButtonClick("复制列"));
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(1, grid.FocusedRowHandle);
+
+                // Right-click on empty space (to add a file): the panel goes back into the file first.
+                Field<TextEdit>(itemView, "textEditFileInfoRemark").Text = "表二";
+                MouseDownOnFiles(itemView, MouseButtons.Right, 400);
+                Assert.Null(Field<TreeList>(itemView, "treeListFileInfoList").FocusedNode);
+                Assert.Equal("表二", excel.Remark);
+                Assert.Equal(2, excel.Columns.Count);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FilePastedIntoAnEmptyListIsShownAndKeptOnSave(bool dataTable)
+        {
+            var item = NewItem(false, dataTable);
+            ExportTemplate.ClipboardObject = item.FileInfoList[1];
+            item.FileInfoList.Clear();
+            using (var control = new ExportTemplateEditControl())
+            {
+                var itemView = OpenItem(control, item);
+                MouseDownOnFiles(itemView, MouseButtons.Right, 400);
+                var menu = Field<ContextMenuStrip>(itemView, "cmsFileinfo");
+                menu.Items.Cast<ToolStripItem>().Single(t => "7".Equals(t.Tag)).PerformClick();
+
+                Assert.StartsWith("文本_Copy_", Field<TextEdit>(itemView, "textEditFileInfoRemark").Text);
+                Assert.True(Field<GroupControl>(itemView, "groupFileInfo").PerformCustomButtonClick("保存"));
+                var pasted = (ExportProjectIndicatorTableTextFileInfo)Field<TreeList>(itemView, "treeListFileInfoList").Nodes[0].Tag;
+                Assert.StartsWith("文本_Copy_", pasted.Remark);
+                Assert.Equal(new[] { "PQI < 80", "PQI" }, new[] { pasted.UnitMatchExpr.Expression, pasted.Columns.Single().ColumnName });
+            }
+            ExportTemplate.ClipboardObject = null;
+        }
+
         [Fact]
         public void EditorFormHasRoomForTheLastUnitLengthAndTheTextFileSettings()
         {

@@ -164,6 +164,32 @@ namespace PMUtils.Tests
         }
 
         [Theory]
+        [InlineData("grid.csv", "导出完成,是否打开文件?")]
+        [InlineData("grid.doc", "Export failed, failure reason:不支持的文件类型:.doc")]
+        public void ExportButtonWritesTheGridOrReportsATypeItCannotWrite(string fileName, string message)
+        {
+            Directory.CreateDirectory(_root);
+            string file = Path.Combine(_root, fileName);
+            var project = new Project() { SrcIRITable = new System.Data.DataTable() };
+            project.SrcIRITable.Columns.Add("IRI", typeof(decimal));
+            project.SrcIRITable.Rows.Add(2.31m);
+            using (var view = new ProjectSrcTableInfoView() { GetSrcTableFunc = p => p.SrcIRITable })
+            using (var dialogs = new ModalDialogs(form =>
+            {
+                // The save dialog: type the file name into the box beside its accept button, press it.
+                var accept = (Button)form.AcceptButton;
+                accept.Parent.Controls.OfType<ComboBox>().Single(c => c.Top == accept.Top).Text = file;
+                accept.PerformClick();
+            }) { MessageBoxAnswer = DialogResult.No })
+            {
+                view.AttachProject(project);
+                view.GetType().GetMethod("btnExport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { view, EventArgs.Empty });
+                Assert.Equal(new[] { message }, dialogs.Messages);
+            }
+            Assert.Equal(fileName.EndsWith(".csv"), File.Exists(file) && File.ReadAllText(file).Contains("2.31"));
+        }
+
+        [Theory]
         [InlineData("g4", new[] { "京港澳一段" })]
         [InlineData("二段", new[] { "沪昆二段" })]
         [InlineData("G", new[] { "京港澳一段", "沪昆二段" })]

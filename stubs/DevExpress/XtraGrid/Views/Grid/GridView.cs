@@ -36,6 +36,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // Source access, rebuilt on binding.
         private IList _list;
+        private int _listCount;
         private DataTable _table;
         private List<DataRow> _tableRows = new List<DataRow>();
         private PropertyDescriptorCollection _properties;
@@ -84,7 +85,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         #region Rows
 
         /// <summary>
-        /// Number of data rows (0 without a data source).
+        /// Number of data rows (0 without a data source). A plain list reports no changes, so its
+        /// items are counted when it is bound and at <see cref="RefreshData"/>.
         /// </summary>
         public int RowCount
         {
@@ -92,7 +94,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (_list != null)
                 {
-                    return _list.Count;
+                    return _listCount;
                 }
                 if (_table != null)
                 {
@@ -162,6 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData()
         {
             int focused = _focusedRowHandle;
+            _listCount = _list == null ? 0 : _list.Count;
             SyncRowCount();
             FocusedRowHandle = focused;
             if (_grid != null)
@@ -226,6 +229,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _list = ((IListSource)source).GetList();
             }
             _properties = _list == null ? null : GetItemProperties(_list);
+            _listCount = _list == null ? 0 : _list.Count;
             RefreshTableRows();
             RebuildColumns();
             _focusedRowHandle = RowCount > 0 ? 0 : InvalidRowHandle;
