@@ -76,27 +76,27 @@ namespace PMUtils.UI.Controls
         private void InitData()
         {
             #region 指标表导出编辑视图
-            var clrControl = new ExportIndicatorTableItemEditView()
+            var indicatorTableItemEditView = new ExportIndicatorTableItemEditView()
             {
                 Dock = DockStyle.Fill,
             };
-            _editViewList.Add(clrControl);
+            _editViewList.Add(indicatorTableItemEditView);
             #endregion
 
             #region 数据表导出编辑视图
-            var exportDataTable = new ExportDataTableItemEditView()
+            var dataTableItemEditView = new ExportDataTableItemEditView()
             {
                 Dock = DockStyle.Fill,
             };
-            _editViewList.Add(exportDataTable);
+            _editViewList.Add(dataTableItemEditView);
             #endregion
 
             #region 模板导出编辑视图
-            var etView = new ExportTemplateEditView()
+            var templateEditView = new ExportTemplateEditView()
             {
                 Dock = DockStyle.Fill,
             };
-            _editViewList.Add(etView);
+            _editViewList.Add(templateEditView);
             #endregion
         }
 
@@ -129,12 +129,12 @@ namespace PMUtils.UI.Controls
                 if (last!=null && node!=null && node.Tag!=null)
                 {
                     //验证数据
-                    var modiftObject =
+                    var editView =
                         (panelFFill.Controls.Count > 0 ? panelFFill.Controls[0] : null) as IExportObjectEditView;
                     // The user is prompted only when the current view's data passes its own check
                     // and differs from the object on the previously focused node. Answering No
                     // switches nodes and drops the edits.
-                    if (modiftObject!=null && modiftObject.IncognitoVerifyObject() && modiftObject.IsModify(last.Tag))
+                    if (editView!=null && editView.IncognitoVerifyObject() && editView.IsModify(last.Tag))
                     {
                         if (MessageBox.Show("数据被修改，是否保存?", "保存数据提示",
                             MessageBoxButtons.YesNo,
@@ -143,7 +143,7 @@ namespace PMUtils.UI.Controls
                         {
                             // Writes the view's values back into the previously focused object
                             // before focus moves and the view is rebound to the new node.
-                            modiftObject.GetObject(last.Tag);
+                            editView.GetObject(last.Tag);
                             //设置数据被修改
                             _isModify = true;
                         }
@@ -290,35 +290,35 @@ namespace PMUtils.UI.Controls
         /// <param name="e">数据</param>
         private void menuItemAddExportDataTableMethod_Click(object sender, EventArgs e)
         {
-            var cmi = cmsMethodParent.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
-            var clrControlMethodInfoName = cmi.GetDisplayText(treeListColumn1);
+            var groupNode = cmsMethodParent.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
+            var groupNodeText = groupNode.GetDisplayText(treeListColumn1);
             //添加方法
-            IExportDataTableItem dmi = null;
-            if (string.Equals(clrControlMethodInfoName, GLOBALLY_PRE_EXPORT_METHOD_NODE)
-                || string.Equals(clrControlMethodInfoName, GLOBALLY_POST_EXPORT_METHOD_NODE))
+            IExportDataTableItem dataTableItem = null;
+            if (string.Equals(groupNodeText, GLOBALLY_PRE_EXPORT_METHOD_NODE)
+                || string.Equals(groupNodeText, GLOBALLY_POST_EXPORT_METHOD_NODE))
             {
                 // The pre and post groups take global items. Any other group text falls through to
                 // the project list.
-                dmi = new ExportGloballyDataTableItem();
-                (string.Equals(clrControlMethodInfoName, GLOBALLY_PRE_EXPORT_METHOD_NODE)? _exportTemplate.PreGloballyExportItems : _exportTemplate.PostGloballyExportItems).Add(dmi as GloballyExportItemBase);
+                dataTableItem = new ExportGloballyDataTableItem();
+                (string.Equals(groupNodeText, GLOBALLY_PRE_EXPORT_METHOD_NODE)? _exportTemplate.PreGloballyExportItems : _exportTemplate.PostGloballyExportItems).Add(dataTableItem as GloballyExportItemBase);
             }
             else
             {
-                dmi = new ExportProjectDataTableItem();
-                _exportTemplate.ProjectExportItems.Add(dmi as ProjectExportItemBase);
+                dataTableItem = new ExportProjectDataTableItem();
+                _exportTemplate.ProjectExportItems.Add(dataTableItem as ProjectExportItemBase);
             }
             _isModify = true;
             //设置方法的名称
-            dmi.ItemName = "导出数据表方法_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
-            dmi.ItemRemark = string.Empty;
+            dataTableItem.ItemName = "导出数据表方法_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            dataTableItem.ItemRemark = string.Empty;
             //添加导出文件模型
             var excelFileInfo = new ExportProjectIndicatorTableExcelFileInfo() { Remark = "导出Excel文件" };
             var textFileInfo = new ExportProjectIndicatorTableTextFileInfo() { Remark = "导出文本文件" };
-            dmi.FileInfoList.Add(excelFileInfo);
-            dmi.FileInfoList.Add(textFileInfo);
+            dataTableItem.FileInfoList.Add(excelFileInfo);
+            dataTableItem.FileInfoList.Add(textFileInfo);
 
             //添加菜单节点数据
-            cmi.Nodes.Add(dmi.ToString()).Tag = dmi;
+            groupNode.Nodes.Add(dataTableItem.ToString()).Tag = dataTableItem;
         }
 
 
@@ -329,39 +329,39 @@ namespace PMUtils.UI.Controls
         /// <param name="e">数据</param>
         private void menuItemAddExportIndicatorTableMethod_Click(object sender, EventArgs e)
         {
-            var cmi = cmsMethodParent.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
-            var clrControlMethodInfoName = cmi.GetDisplayText(treeListColumn1);
+            var groupNode = cmsMethodParent.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
+            var groupNodeText = groupNode.GetDisplayText(treeListColumn1);
             //添加方法
-            IExportIndicatorTableItem amiInfo = null;
-            if (string.Equals(clrControlMethodInfoName, GLOBALLY_PRE_EXPORT_METHOD_NODE)
-                || string.Equals(clrControlMethodInfoName, GLOBALLY_POST_EXPORT_METHOD_NODE))
+            IExportIndicatorTableItem indicatorTableItem = null;
+            if (string.Equals(groupNodeText, GLOBALLY_PRE_EXPORT_METHOD_NODE)
+                || string.Equals(groupNodeText, GLOBALLY_POST_EXPORT_METHOD_NODE))
             {
-                amiInfo = new ExportGloballyIndicatorTableItem();
-                (string.Equals(clrControlMethodInfoName, GLOBALLY_PRE_EXPORT_METHOD_NODE) ? _exportTemplate.PreGloballyExportItems : _exportTemplate.PostGloballyExportItems).Add(amiInfo as GloballyExportItemBase);
+                indicatorTableItem = new ExportGloballyIndicatorTableItem();
+                (string.Equals(groupNodeText, GLOBALLY_PRE_EXPORT_METHOD_NODE) ? _exportTemplate.PreGloballyExportItems : _exportTemplate.PostGloballyExportItems).Add(indicatorTableItem as GloballyExportItemBase);
             }
             else
             {
-                amiInfo = new ExportProjectIndicatorTableItem();
-                _exportTemplate.ProjectExportItems.Add(amiInfo as ProjectExportItemBase);
+                indicatorTableItem = new ExportProjectIndicatorTableItem();
+                _exportTemplate.ProjectExportItems.Add(indicatorTableItem as ProjectExportItemBase);
             }
             _isModify = true;
             //设置方法的名称
-            amiInfo.ItemName = "导出指标表方法_"+DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            indicatorTableItem.ItemName = "导出指标表方法_"+DateTime.Now.ToString("yyyyMMdd_HHmmss");
             // The indicator-table method defaults to the first assess template's name, plus fixed
             // unit lengths of 200 and a spacing of 1000.
-            amiInfo.AssessTemplateName = AssessTemplate.GetFirstTemplate().TemplateName;
-            amiInfo.MinStartUnitLength = 200;
-            amiInfo.MinStopUnitLength = 200;
-            amiInfo.UnitSpacing = 1000;
-            amiInfo.ItemRemark = string.Empty;
+            indicatorTableItem.AssessTemplateName = AssessTemplate.GetFirstTemplate().TemplateName;
+            indicatorTableItem.MinStartUnitLength = 200;
+            indicatorTableItem.MinStopUnitLength = 200;
+            indicatorTableItem.UnitSpacing = 1000;
+            indicatorTableItem.ItemRemark = string.Empty;
             //添加导出文件模型
             var excelFileInfo = new ExportProjectIndicatorTableExcelFileInfo() { Remark = "导出Excel文件" };
             var textFileInfo = new ExportProjectIndicatorTableTextFileInfo() { Remark = "导出文本文件" };
-            amiInfo.FileInfoList.Add(excelFileInfo);
-            amiInfo.FileInfoList.Add(textFileInfo);
+            indicatorTableItem.FileInfoList.Add(excelFileInfo);
+            indicatorTableItem.FileInfoList.Add(textFileInfo);
 
             //添加菜单节点数据
-            cmi.Nodes.Add(amiInfo.ToString()).Tag = amiInfo;
+            groupNode.Nodes.Add(indicatorTableItem.ToString()).Tag = indicatorTableItem;
         }
 
         //在根节点的子节点中查找显示名称为text的节点
@@ -417,28 +417,28 @@ namespace PMUtils.UI.Controls
 
         private void menuItemDeleteExportMethod_Click(object sender, EventArgs e)
         {
-            var cmi = cmsExportMethodItem.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
+            var itemNode = cmsExportMethodItem.Tag as DevExpress.XtraTreeList.Nodes.TreeListNode;
             // The parent group's text selects the list to remove from. Any parent other than the
             // project or pre group is treated as the post group.
-            var parentText = cmi.ParentNode == null ? null : cmi.ParentNode.GetDisplayText(treeListColumn1);
+            var parentText = itemNode.ParentNode == null ? null : itemNode.ParentNode.GetDisplayText(treeListColumn1);
             if (string.Equals(parentText, PROJECT_EXPORT_METHOD_NODE))
             {
-                _exportTemplate.ProjectExportItems.Remove((ProjectExportItemBase)cmi.Tag);
+                _exportTemplate.ProjectExportItems.Remove((ProjectExportItemBase)itemNode.Tag);
             }
             else
             {
                 if (string.Equals(parentText, GLOBALLY_PRE_EXPORT_METHOD_NODE))
                 {
-                    _exportTemplate.PreGloballyExportItems.Remove((GloballyExportItemBase)cmi.Tag);
+                    _exportTemplate.PreGloballyExportItems.Remove((GloballyExportItemBase)itemNode.Tag);
                 }
                 else
                 {
-                    _exportTemplate.PostGloballyExportItems.Remove((GloballyExportItemBase)cmi.Tag);
+                    _exportTemplate.PostGloballyExportItems.Remove((GloballyExportItemBase)itemNode.Tag);
                 }
             }
             // The tree node is removed after the template list, so the tree and the template stay
             // in step.
-            cmi.Remove();
+            itemNode.Remove();
             _isModify = true;
         }
 
@@ -493,20 +493,20 @@ namespace PMUtils.UI.Controls
             // The serialize-then-load round trip yields a deep copy that is independent of the
             // source object.
             var doc = SerializerManipulator.Instance.Save(src);
-            var src2 = (ExportItemBase)SerializerManipulator.Instance.Load(doc);
+            var copy = (ExportItemBase)SerializerManipulator.Instance.Load(doc);
             if (isProjectMethod)
             {
-                if (src2 is ProjectExportItemBase) return src2;
-                var gem = src2 as GloballyExportItemBase;
+                if (copy is ProjectExportItemBase) return copy;
+                var globallyItem = copy as GloballyExportItemBase;
                 // If the loaded item is already the required kind, it is returned as is. Otherwise
                 // the other kind converts itself, and any other type gives null.
-                return gem==null?null:gem.ConvertExportItem();
+                return globallyItem==null?null:globallyItem.ConvertExportItem();
             }
             else
             {
-                if (src2 is GloballyExportItemBase) return src2;
-                var gem = src2 as ProjectExportItemBase;
-                return gem == null ? null : gem.ConvertExportItem();
+                if (copy is GloballyExportItemBase) return copy;
+                var projectItem = copy as ProjectExportItemBase;
+                return projectItem == null ? null : projectItem.ConvertExportItem();
             }
         }
 

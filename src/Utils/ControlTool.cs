@@ -213,10 +213,10 @@ namespace PMUtils.UI.Utils
                 {
                     // This is the number of the last visible row. For example, top index 995 with
                     // 20 visible rows measures "1015".
-                    var rowCountInPage = view.TopRowIndex + ((GridViewInfo)view.GetViewInfo()).RowsInfo.Count;
+                    var lastVisibleRowNumber = view.TopRowIndex + ((GridViewInfo)view.GetViewInfo()).RowsInfo.Count;
                     // The floor of 99 keeps the indicator at least two digits wide.
-                    rowCountInPage = Math.Max(99, rowCountInPage);
-                    SizeF sizeF = g.MeasureString(rowCountInPage.ToString(), view.Appearance.Row.Font);
+                    lastVisibleRowNumber = Math.Max(99, lastVisibleRowNumber);
+                    SizeF sizeF = g.MeasureString(lastVisibleRowNumber.ToString(), view.Appearance.Row.Font);
                     int indicatorWidth = Convert.ToInt32(sizeF.Width) + 20;
                     // The width is only assigned when it changes, which avoids a relayout on every
                     // scroll.

@@ -28,7 +28,7 @@ namespace PMUtils.UI.Utils
         /// <summary>
         /// This names a text file that stores the last chosen export folder, not a directory.
         /// </summary>
-        protected static readonly string EXPORT_PROJECTS_DIRECTORY = Path.Combine(CONFIG_DIRECTORY, "OperationHelper_ExportProjectPath.txt");
+        protected static readonly string EXPORT_PROJECTS_PATH_FILE = Path.Combine(CONFIG_DIRECTORY, "OperationHelper_ExportProjectPath.txt");
 
         public bool ImportProjects(List<Project> projectList)
         {
@@ -144,9 +144,9 @@ namespace PMUtils.UI.Utils
             }
 
             VistaFolderBrowserDialog browserDialog = new VistaFolderBrowserDialog();
-            if (File.Exists(EXPORT_PROJECTS_DIRECTORY))
+            if (File.Exists(EXPORT_PROJECTS_PATH_FILE))
             {
-                var defaultPath = File.ReadAllText(EXPORT_PROJECTS_DIRECTORY, Encoding.UTF8);
+                var defaultPath = File.ReadAllText(EXPORT_PROJECTS_PATH_FILE, Encoding.UTF8);
                 // A remembered folder is only preselected if it still exists.
                 if (Directory.Exists(defaultPath))
                 {
@@ -160,7 +160,7 @@ namespace PMUtils.UI.Utils
             var exportPath = browserDialog.SelectedPath;
             // The folder is saved before exporting, so it is remembered even if the export is
             // cancelled or fails.
-            File.WriteAllText(EXPORT_PROJECTS_DIRECTORY, exportPath, Encoding.UTF8);
+            File.WriteAllText(EXPORT_PROJECTS_PATH_FILE, exportPath, Encoding.UTF8);
             var exportProjectsProgressForm = new ExportProjectsProgressForm()
             {
                 Template = template,
