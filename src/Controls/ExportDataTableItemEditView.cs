@@ -458,13 +458,13 @@ namespace PMUtils.UI.Controls
 
                         // The suffix uses the format yyyyMMdd_HHmmss, so a remark "A" becomes
                         // "A_Copy_" followed by a 15-character timestamp.
-                        newExcelFileInfo2.Remark = cpy1_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                        newExcelFileInfo2.Remark = cpy1_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                         newExcelFileInfo2.UnitMatchExpr = cpy1_fileInfo.UnitMatchExpr;
                         newExcelFileInfo2.DstPathExpr = cpy1_fileInfo.DstPathExpr;
                     }
                     else
                     {
-                        newExcelFileInfo2.Remark = cpy1_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                        newExcelFileInfo2.Remark = cpy1_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                     }
                     TreeListNode newNode3 = treeListFileInfoList.Nodes.Add(new object[] { newExcelFileInfo2.Remark });
                     newNode3.Tag = newExcelFileInfo2;
@@ -486,13 +486,13 @@ namespace PMUtils.UI.Controls
                             newTextFileInfo2.Columns.Clear();
                             newTextFileInfo2.Columns.AddRange(cpy2_fileInfo.Columns);
 
-                            newTextFileInfo2.Remark = cpy2_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            newTextFileInfo2.Remark = cpy2_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                             newTextFileInfo2.UnitMatchExpr = cpy2_fileInfo.UnitMatchExpr;
                             newTextFileInfo2.DstPathExpr = cpy2_fileInfo.DstPathExpr;
                         }
                         else
                         {
-                            newTextFileInfo2.Remark = cpy2_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            newTextFileInfo2.Remark = cpy2_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                         }
 
                         TreeListNode newNode4 = treeListFileInfoList.Nodes.Add(new object[] { newTextFileInfo2.Remark });
@@ -526,13 +526,13 @@ namespace PMUtils.UI.Controls
                             pasteInfo.Columns.Clear();
                             pasteInfo.Columns.AddRange(cpy3_fileInfo.Columns);
 
-                            pasteInfo.Remark = cpy3_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            pasteInfo.Remark = cpy3_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                             pasteInfo.UnitMatchExpr = cpy3_fileInfo.UnitMatchExpr;
                             pasteInfo.DstPathExpr = cpy3_fileInfo.DstPathExpr;
                         }
                         else
                         {
-                            pasteInfo.Remark = cpy3_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            pasteInfo.Remark = cpy3_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                         }
 
                         TreeListNode newNode5 = treeListFileInfoList.Nodes.Add(new object[] { pasteInfo.Remark });
@@ -556,13 +556,13 @@ namespace PMUtils.UI.Controls
                             pasteInfo2.Columns.Clear();
                             pasteInfo2.Columns.AddRange(cpy4_fileInfo.Columns);
 
-                            pasteInfo2.Remark = cpy4_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            pasteInfo2.Remark = cpy4_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                             pasteInfo2.UnitMatchExpr = cpy4_fileInfo.UnitMatchExpr;
                             pasteInfo2.DstPathExpr = cpy4_fileInfo.DstPathExpr;
                         }
                         else
                         {
-                            pasteInfo2.Remark = cpy4_fileInfo.Remark + "_Copy_" + string.Format(DateTime.Now.ToString("yyyyMMdd_HHmmss"));
+                            pasteInfo2.Remark = cpy4_fileInfo.Remark + "_Copy_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
                         }
 
                         TreeListNode newNode6 = treeListFileInfoList.Nodes.Add(new object[] { pasteInfo2.Remark });
@@ -712,7 +712,7 @@ namespace PMUtils.UI.Controls
                     if (fileInfo != null)
                     {
                         this.UI2FileInfo(fileInfo);
-                        oldNode.SetValue(this.treeListColumn1, fileInfo.Remark.Trim().ToString());
+                        oldNode.SetValue(this.treeListColumn1, fileInfo.Remark.Trim());
                     }
                 }
                 treeListFileInfoList.FocusedNode = newNode;

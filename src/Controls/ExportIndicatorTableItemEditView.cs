@@ -780,7 +780,7 @@ namespace PMUtils.UI.Controls
         {
             this.treeListFileInfoList.ContextMenuStrip = null;// 防止突然左键执行右键菜单
             TreeListNode preFocusedNode = this.treeListFileInfoList.FocusedNode;
-            TreeListNode currentFocusedNode = (TreeListNode)this.treeListFileInfoList.GetNodeAt(e.Location);
+            TreeListNode currentFocusedNode = this.treeListFileInfoList.GetNodeAt(e.Location);
             // Before focus moves, the fields still on screen belong to the previously focused
             // file. They are written back into that file's object here, because the
             // FocusedNodeChanged handler reloads the panel and would otherwise throw those edits
@@ -797,7 +797,7 @@ namespace PMUtils.UI.Controls
                         // The tree caption is taken from the remark that was just saved, so
                         // renaming a file shows up in the list only after a save or a focus
                         // switch.
-                        preFocusedNode.SetValue(this.treeListColumn1, currentFileInfo.Remark.Trim().ToString());
+                        preFocusedNode.SetValue(this.treeListColumn1, currentFileInfo.Remark.Trim());
                     }
                 }
                 this.treeListFileInfoList.FocusedNode = currentFocusedNode;
