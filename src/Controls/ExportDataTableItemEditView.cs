@@ -722,14 +722,14 @@ namespace PMUtils.UI.Controls
             {
                 // Paste items need a file info on the shared clipboard. Copy, duplicate and delete
                 // need a clicked node with a Tag.
-                bool can_paster = ExportTemplate.ClipboardObject is ExportProjectIndicatorTableBaseFileInfo;
-                this.FindFileInfoToolStripItemById(6).Enabled = can_paster;
-                this.FindFileInfoToolStripItemById(7).Enabled = can_paster;
-                bool selectedObj = (newNode != null) && newNode.Tag != null;
-                this.FindFileInfoToolStripItemById(3).Enabled = selectedObj;
-                this.FindFileInfoToolStripItemById(4).Enabled = selectedObj;
-                this.FindFileInfoToolStripItemById(5).Enabled = selectedObj;
-                this.FindFileInfoToolStripItemById(8).Enabled = selectedObj;
+                bool canPaste = ExportTemplate.ClipboardObject is ExportProjectIndicatorTableBaseFileInfo;
+                this.FindFileInfoToolStripItemById(6).Enabled = canPaste;
+                this.FindFileInfoToolStripItemById(7).Enabled = canPaste;
+                bool hasClickedFile = (newNode != null) && newNode.Tag != null;
+                this.FindFileInfoToolStripItemById(3).Enabled = hasClickedFile;
+                this.FindFileInfoToolStripItemById(4).Enabled = hasClickedFile;
+                this.FindFileInfoToolStripItemById(5).Enabled = hasClickedFile;
+                this.FindFileInfoToolStripItemById(8).Enabled = hasClickedFile;
                 treeListFileInfoList.ContextMenuStrip = cmsFileinfo;
                 // The clicked node's file info travels to FileInfoToolStripItem_Click through the
                 // menu's Tag. For a click on empty space it is null.
