@@ -127,16 +127,16 @@ namespace PMUtils.UI.Controls
         private void SearchNode(string text)
         {
             // A blank or whitespace-only search makes every assess item visible again.
-            bool isInitialized = !string.IsNullOrWhiteSpace(text);
-            foreach (TreeListNode nodeMatchTemplate in treeList.Nodes)
+            bool useText = !string.IsNullOrWhiteSpace(text);
+            foreach (TreeListNode nodeTemplate in treeList.Nodes)
             {
-                foreach (TreeListNode nodeAssessItem in nodeMatchTemplate.Nodes)
+                foreach (TreeListNode nodeMatchTemplate in nodeTemplate.Nodes)
                 {
                     // Only the third level, the assess items, is filtered. The template and match
                     // template nodes always stay visible, even when none of their items match.
-                    foreach (TreeListNode node in nodeAssessItem.Nodes)
+                    foreach (TreeListNode node in nodeMatchTemplate.Nodes)
                     {
-                        if (!isInitialized)
+                        if (!useText)
                         {
                             node.Visible = true;
                         }
