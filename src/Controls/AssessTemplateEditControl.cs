@@ -158,9 +158,9 @@ namespace PMUtils.UI.Controls
             // An item matches when its name or any of its indicator definitions' text contains the
             // search text. Example: "iri" becomes "IRI" and matches an item named "IRI指标计算".
             if (assessItem.ItemName.ToUpper().Contains(text)) return true;
-            foreach (var inputIndicatorDefinition in assessItem.GetIndicatorDefinitions())
+            foreach (var indicatorDefinition in assessItem.GetIndicatorDefinitions())
             {
-                if (inputIndicatorDefinition.ToString().ToUpper().Contains(text)) return true;
+                if (indicatorDefinition.ToString().ToUpper().Contains(text)) return true;
             }
             return false;
         }
@@ -315,12 +315,12 @@ namespace PMUtils.UI.Controls
                         foreach (var item in currentMatchTemplate.AssessItems)
                         {
                             if (item == assessItem) continue;
-                            foreach (var inputIndicatorDefinition in item.GetIndicatorDefinitions())
+                            foreach (var indicatorDefinition in item.GetIndicatorDefinitions())
                             {
                                 // The name typed in the UI is compared, ignoring case, with every
                                 // indicator of the other items. If any is the same, the save stops
                                 // and the model is left unchanged.
-                                if (string.Equals(inputIndicatorDefinition.ToString(), assessObjectEditView.GetNameByUI(), StringComparison.OrdinalIgnoreCase))
+                                if (string.Equals(indicatorDefinition.ToString(), assessObjectEditView.GetNameByUI(), StringComparison.OrdinalIgnoreCase))
                                 {
                                     MessageBox.Show("同一个匹配模板中不允许出现相同的指标名称!", "提示");
                                     return;
