@@ -246,7 +246,7 @@ namespace PMUtils.UI.Controls
                 btnHelp.Enabled = btnRecovery.Enabled = btnSave.Enabled = false;
                 return;
             }
-            var assessObject = focusedNode.Tag as object;
+            var assessObject = focusedNode.Tag;
             //找到要编辑的属性编辑UI
             foreach (var assessObjectEditView in _assessObjectEditViewList)
             {
@@ -272,7 +272,7 @@ namespace PMUtils.UI.Controls
             // Attaching the same model object again reloads the view from it, which throws away
             // edits that were not saved.
             var assessObjectEditView = (IAssessObjectEditView)panelFill.Controls[0];
-            var assessObject = treeList.FocusedNode.Tag as object;
+            var assessObject = treeList.FocusedNode.Tag;
             assessObjectEditView.AttachAssessObject(assessObject);
         }
 
@@ -302,7 +302,7 @@ namespace PMUtils.UI.Controls
             // Nothing is written to the model unless the view's own validation passes.
             if (assessObjectEditView.Verification())
             {
-                var assessObject = treeList.FocusedNode.Tag as object;
+                var assessObject = treeList.FocusedNode.Tag;
                 var assessItem = assessObject as AssessItemBase;
                 //自定义评定项指标名称是否重复检查
                 if (assessItem != null)
