@@ -190,8 +190,7 @@ namespace PMUtils.UI.Controls
                         contextMenuStrip = cmsAssessTemplate;
                         // Paste is shown only when the shared clipboard holds an object of the
                         // type this level accepts.
-                        var isEnabled = (AssessTemplate.ClipboardObject as AssessMatchTemplate) != null;
-                        if (isEnabled)
+                        if ((AssessTemplate.ClipboardObject as AssessMatchTemplate) != null)
                         {
                             menuItemPasteMatchTemplate.Visible = true;
                         }
