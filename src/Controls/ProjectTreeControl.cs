@@ -94,8 +94,8 @@ namespace PMUtils.UI.Controls
             var list = new List<RouteProperties>();
             foreach (var item in _rootRoutePropertiesNode.Nodes)
             {
-                var project = (RouteProperties)((ProjectTreeNodeTag)((DevExpress.XtraTreeList.Nodes.TreeListNode)item).Tag).Data;
-                list.Add(project);
+                var routeProperties = (RouteProperties)((ProjectTreeNodeTag)((DevExpress.XtraTreeList.Nodes.TreeListNode)item).Tag).Data;
+                list.Add(routeProperties);
             }
             return list;
         }
