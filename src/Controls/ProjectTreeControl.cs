@@ -114,8 +114,8 @@ namespace PMUtils.UI.Controls
                 {
                     // This query is re-evaluated on each Contains call, so a node added earlier in
                     // this loop counts. A version listed twice gets one node.
-                    var versionNodeNames = node.Nodes.Where(t => ((ProjectTreeNodeTag)t.Tag).NodeType == ProjectTreeNodeType.AssessVersionObject).Select(t => (AssessVersion)((ProjectTreeNodeTag)t.Tag).Data);
-                    if (!versionNodeNames.Contains(version))
+                    var shownVersions = node.Nodes.Where(t => ((ProjectTreeNodeTag)t.Tag).NodeType == ProjectTreeNodeType.AssessVersionObject).Select(t => (AssessVersion)((ProjectTreeNodeTag)t.Tag).Data);
+                    if (!shownVersions.Contains(version))
                     {
                         node.Nodes.Add(version.Name).Tag = new ProjectTreeNodeTag(ProjectTreeNodeType.AssessVersionObject, version);
                     }
@@ -133,8 +133,8 @@ namespace PMUtils.UI.Controls
                 var routeProperties = (RouteProperties)((ProjectTreeNodeTag)node.Tag).Data;
                 foreach (var version in routeProperties.AssessVersionList)
                 {
-                    var versionNodeNames = node.Nodes.Where(t => ((ProjectTreeNodeTag)t.Tag).NodeType == ProjectTreeNodeType.AssessVersionObject).Select(t => (AssessVersion)((ProjectTreeNodeTag)t.Tag).Data);
-                    if (!versionNodeNames.Contains(version))
+                    var shownVersions = node.Nodes.Where(t => ((ProjectTreeNodeTag)t.Tag).NodeType == ProjectTreeNodeType.AssessVersionObject).Select(t => (AssessVersion)((ProjectTreeNodeTag)t.Tag).Data);
+                    if (!shownVersions.Contains(version))
                     {
                         node.Nodes.Add(version.Name).Tag = new ProjectTreeNodeTag(ProjectTreeNodeType.AssessVersionObject, version);
                     }
