@@ -108,7 +108,7 @@ namespace PMUtils.Tests
         #endregion
 
         /// <summary>
-        /// The shipped default template, assessed unit by unit, gives the values of DESIGN §7's formulas worked by hand.
+        /// The shipped default template, assessed unit by unit, gives the values of its formulas worked by hand.
         /// </summary>
         [Fact]
         public void DefaultTemplateGivesTheFormulaValuesPerUnitAndInitialValuesWithoutRows()
