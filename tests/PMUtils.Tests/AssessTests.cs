@@ -36,7 +36,7 @@ namespace PMUtils.Tests
             }
             foreach (var row in rows)
             {
-                table.Rows.Add(row.Select(t => t is string ? t : (object)Convert.ToDecimal(t)).ToArray());
+                table.Rows.Add(row.Select(t => t is string ? t : Convert.ToDecimal(t)).ToArray());
             }
             return table;
         }

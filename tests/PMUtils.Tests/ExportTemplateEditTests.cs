@@ -48,11 +48,11 @@ namespace PMUtils.Tests
             ExportItemBase item;
             if (dataTable)
             {
-                item = globally ? (ExportItemBase)new ExportGloballyDataTableItem() { DataTableExpr = new ExprTree("SrcIRITable") } : new ExportProjectDataTableItem() { DataTableExpr = new ExprTree("SrcIRITable") };
+                item = globally ? new ExportGloballyDataTableItem() { DataTableExpr = new ExprTree("SrcIRITable") } : new ExportProjectDataTableItem() { DataTableExpr = new ExprTree("SrcIRITable") };
             }
             else
             {
-                IExportIndicatorTableItem indicatorItem = globally ? (IExportIndicatorTableItem)new ExportGloballyIndicatorTableItem() : new ExportProjectIndicatorTableItem();
+                IExportIndicatorTableItem indicatorItem = globally ? new ExportGloballyIndicatorTableItem() : new ExportProjectIndicatorTableItem();
                 indicatorItem.AssessTemplateName = "默认评定模板";
                 indicatorItem.UnitSpacing = 500;
                 indicatorItem.MinStartUnitLength = 120;

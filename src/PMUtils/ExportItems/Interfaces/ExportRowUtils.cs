@@ -100,7 +100,7 @@ namespace PMUtils.ExportItems.Interfaces
                             length += overlap.Length;
                         }
                     }
-                    row[column.ColumnName] = length > 0 ? (object)(sum / length) : null;
+                    row[column.ColumnName] = length > 0 ? sum / length : null;
                 }
                 rows.Add(row);
             }

@@ -276,7 +276,7 @@ namespace PMUtils.Xml.ObjectSerialization
                 // GetEncoding 返回缓存的实例，与 EncodingInfo 中的是同一个对象；也接受代码页数字
                 return int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out codePage) ? Encoding.GetEncoding(codePage) : Encoding.GetEncoding(text);
             }
-            return type == typeof(string) ? (object)text
+            return type == typeof(string) ? text
                 : type == typeof(ExprTree) ? new ExprTree(text)
                 : type.IsEnum ? Enum.Parse(type, text)
                 : type == typeof(DateTime) ? DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
