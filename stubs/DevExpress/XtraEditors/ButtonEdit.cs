@@ -1,5 +1,4 @@
 // Stand-in for DevExpress (not the real suite): a text editor with buttons on its right.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 // Stand-in for DevExpress (not the real suite): a drop-down list editor.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;

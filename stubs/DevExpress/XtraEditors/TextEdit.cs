@@ -1,5 +1,4 @@
 // Stand-in for DevExpress (not the real suite): a single-line text editor.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PMUtils.Enumerates;
 using PMUtils.Models;
 
 namespace PMUtils.AssessItems.AssessItems
